@@ -44,7 +44,7 @@ public class SoundManager : MonoBehaviour
     {
         if (stepTimer == null)
             stepTimer = new Timer();
-        else if (!(stepTimer.Seconds() <= stepDelay))
+        else if (stepTimer.Seconds() > stepDelay)
         {
             stepTimer.Reset();
             PlayRandomStep();
@@ -69,7 +69,7 @@ public class SoundManager : MonoBehaviour
 
         // The index is drawn before the length check; the hurt sound plays only if more than one
         // second has passed since the last one.
-        if (playerHurtSounds.Length > 0 && !(lastHitSound.Seconds() <= 1))
+        if (playerHurtSounds.Length > 0 && lastHitSound.Seconds() > 1)
         {
             audioSrc.PlayOneShot(playerHurtSounds[newHurt]);
             lastHitSound.Reset();
