@@ -65,27 +65,27 @@ public class SoundManager : MonoBehaviour
 
     public void PlayerHitSound()
     {
-        var newHurt = UnityEngine.Random.Range(0, playerHurtSounds.Length);
+        var hurtIndex = UnityEngine.Random.Range(0, playerHurtSounds.Length);
 
         // The index is drawn before the length check; the hurt sound plays only if more than one
         // second has passed since the last one.
         if (playerHurtSounds.Length > 0 && lastHitSound.Seconds() > 1)
         {
-            audioSrc.PlayOneShot(playerHurtSounds[newHurt]);
+            audioSrc.PlayOneShot(playerHurtSounds[hurtIndex]);
             lastHitSound.Reset();
         }
     }
 
     public void PlayerDeathSound()
     {
-        var newDeath = UnityEngine.Random.Range(0, playerDeathSounds.Length);
+        var deathIndex = UnityEngine.Random.Range(0, playerDeathSounds.Length);
 
         if (playerDeathSounds.Length > 0)
         {
             // Stopping first cuts off any sound still playing on this source so the death sound is
             // heard alone.
             audioSrc.Stop();
-            audioSrc.PlayOneShot(playerDeathSounds[newDeath]);
+            audioSrc.PlayOneShot(playerDeathSounds[deathIndex]);
         }
     }
 }
